@@ -6,8 +6,6 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Input.Touch;
 using System.IO;
 using EasyStorage;
@@ -179,6 +177,15 @@ namespace Monkey
                 // to the device the player chose.
                 SaveDevice = (SaveDevice)s;
             };
+        }
+
+        /// <summary>
+        /// Completion of a save started on the isolated-storage device; it only reports an error.
+        /// </summary>
+        void saveDevice_SaveCompleted(object sender, FileActionCompletedEventArgs args)
+        {
+            if (args.Error != null)
+                System.Diagnostics.Debug.WriteLine("Save failed: " + args.Error.Message);
         }
 
         /// <summary>

@@ -154,10 +154,6 @@ namespace Monkey
         #endregion
 
         #region Fields
-        GraphicsDeviceManager graphics;
-        SpriteBatch spriteBatch;
-
-
         /// <summary>
         /// Static so unlock flags survive across game states and can be read by save and load code
         /// without an instance; Maxwell has no flag and is always available.
@@ -383,31 +379,5 @@ namespace Monkey
         public static int totalKangaroosHit = 0;
         public static int hitBySnake = 0;
         #endregion
-
-        public Game1()
-            : base()
-        {
-            graphics = new GraphicsDeviceManager(this);
-            Content.RootDirectory = "Content";
-            // 333333 ticks of 100 ns each give about 33.3 ms per update, so fixed-step Update runs
-            // near 30 times a second and all per-frame speeds and scale growth are tuned to that
-            // rate.
-            TargetElapsedTime = TimeSpan.FromTicks(333333);//33
-            graphics.SynchronizeWithVerticalRetrace = true;
-            // With a fixed time step, XNA may call Update more than once before a Draw to catch
-            // up, so movement that adds speed each call stays consistent in game time rather than
-            // frame rate.
-            this.IsFixedTimeStep = true;
-            this.IsMouseVisible = true;           
-
-            // Saves go to isolated storage through EasyStorage; the device is created before any
-            // state is loaded, so score and unlock fields keep their initial values until a load
-            // completes.
-            saveDevice = new IsolatedStorageSaveDevice();
-            // Subscribe before any save is started so the completion event for the first save is
-            // not missed.
-            saveDevice.SaveCompleted += new SaveCompletedEventHandler(saveDevice_SaveCompleted);
-        }
-        
     }
 }

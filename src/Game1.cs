@@ -152,6 +152,7 @@ namespace Monkey
         Vector2 levelSelectPosition;
 
         public static EasyStorage.IAsyncSaveDevice SaveDevice;
+        PlayerSaveDevice storageDevice;
         public static int currentLevelScore;
         GamePadState currentGamePadState;
         GamePadState previousGamePadState;
@@ -335,6 +336,7 @@ namespace Monkey
         }
 
         public Game1()
+            : base()
         {
             graphics = new GraphicsDeviceManager(this);
             Content.RootDirectory = "Content";
@@ -349,6 +351,24 @@ namespace Monkey
             graphics.PreferredBackBufferWidth = 1280;
             graphics.PreferredBackBufferHeight = 720;
 
+            // 333333 ticks of 100 ns each give about 33.3 ms per update, so fixed-step Update runs
+            // near 30 times a second and all per-frame speeds and scale growth are tuned to that
+            // rate.
+            TargetElapsedTime = TimeSpan.FromTicks(333333);//33
+            graphics.SynchronizeWithVerticalRetrace = true;
+            // With a fixed time step, XNA may call Update more than once before a Draw to catch
+            // up, so movement that adds speed each call stays consistent in game time rather than
+            // frame rate.
+            this.IsFixedTimeStep = true;
+            this.IsMouseVisible = true;           
+
+            // Saves go to isolated storage through EasyStorage; the device is created before any
+            // state is loaded, so score and unlock fields keep their initial values until a load
+            // completes.
+            saveDevice = new IsolatedStorageSaveDevice();
+            // Subscribe before any save is started so the completion event for the first save is
+            // not missed.
+            saveDevice.SaveCompleted += new SaveCompletedEventHandler(saveDevice_SaveCompleted);
         }
 
         /// <summary>
