@@ -39,6 +39,7 @@ namespace Monkey
             ((Game1)Game).lvlhitBySnake = 0;
             ((Game1)Game).lvlhitByKangaroo = 0;
             ((Game1)Game).MonkeySpeedModDown();
+            ((Game1)Game).MonkeySpeedModDown2();
             
             
             // Every spawn weight is zeroed before the level switch, and each level then sets only
