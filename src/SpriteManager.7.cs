@@ -24,6 +24,7 @@ namespace Monkey
             ((Game1)Game).lvlKangaroosHit = 0;
             ((Game1)Game).lvlPoopsThrown = 0;
             ((Game1)Game).lvlRangersHit = 0;
+            ((Game1)Game).lvlOwnersHit = 0;
             ((Game1)Game).lvlVehiclesHit = 0;
             ((Game1)Game).lvlhitBySeagull = 0;
             ((Game1)Game).lvlhitByPaper = 0;
