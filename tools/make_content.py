@@ -11,7 +11,7 @@ Sheet layouts, for the Sprite class's Modify... methods to match:
   player sheets (images/Player/NAME, NAME2 and Images/Player/NAME): 4 frames wide x 2 rows.
       Columns 0-3 are the throw animation (column 0 is also the standing frame);
       row 0 is the normal look, row 1 the invincibility flash look.
-  images/kangaroo: 2 frames wide x 1 row, 131x100 each: column 0 falling, column 1 rising.
+  images/kangaroo: 2 frames wide x 1 row, 131x100 each: column 0 rising ("Up"), column 1 falling.
   images/Snake: 2 frames wide x 1 row, 80x80 each: column 0 still, column 1 attacking.
   people, kids, seagull and alligator: 10 frames wide x 1 row, as the code passes.
 
