@@ -336,14 +336,14 @@ namespace Monkey
 						{
 							if (((Game1)Game).currentBananas > 0)
 							{
-								// Only three life icons are allowed; the banana count is checked
-								// but not decreased here, while lvlBananasEaten and the lives
-								// counter rise.
+								// Only three life icons are allowed; the banana eaten comes off
+								// the count, while lvlBananasEaten and the lives counter rise.
 								if (livesList.Count < 3)
 								{
 
 									((Game1)Game).PlayCue("Eat");
 									((Game1)Game).NumberLivesRemaining = ((Game1)Game).NumberLivesRemaining + 1;
+									((Game1)Game).currentBananas -= 1;
 
 									//Add life to list, adding iconic representation of the character
 
@@ -579,6 +579,7 @@ namespace Monkey
 
 										((Game1)Game).PlayCue("Eat");
 										((Game1)Game).NumberLivesRemaining = ((Game1)Game).NumberLivesRemaining + 1;
+										((Game1)Game).currentBananas -= 1;
 
 										//Add life to list, adding iconic representation of the character
 
