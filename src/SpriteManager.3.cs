@@ -557,13 +557,11 @@ namespace Monkey
                 }
 #endregion
 #region invincibility and splat detect monk
-                else if (!invincible)
+                if (!invincible)
                 {
-                    // This block is the else branch of if (umbrellaExists2) just above it. While
-                    // player two's umbrella is up, no sprite here can hurt either player, and none
-                    // can while invincible is set. hit is reset to 0 before every poo check and is
-                    // not raised anywhere in this method, so this test passes whenever the block
-                    // is reached.
+                    // No sprite here can hurt either player while invincible is set. hit is reset
+                    // to 0 before every poo check and is not raised anywhere in this method, so
+                    // this test passes whenever the block is reached.
                     if (hit < 1)
                     {
                         //splat collision detect second player
@@ -1077,10 +1075,9 @@ namespace Monkey
 #endregion
 #region invincibility and splat detect monk
 
-                else if (!invincible)
+                if (!invincible)
                 {
-                    // As in the pass above, this is the else of if (umbrellaExists2). Players are
-                    // tested only while player two's umbrella is down and invincible is false. The
+                    // As in the pass above, players are tested only while invincible is false. The
                     // hit test passes whenever the block is reached.
                     if (hit < 1)
                     {
