@@ -80,9 +80,10 @@ namespace Monkey
 
             //Poop
             pooTimer = 20;
-            // The speed goes back to normalPooSpeed at every level start, so a changed speed from
-            // the previous level does not carry over. pooDelay below is reset the same way.
+            // The speed and size go back to normal at every level start, so a shovel's from the
+            // previous level does not carry over. pooDelay below is reset the same way.
             pooSpeed = normalPooSpeed;
+            pooSize = normalPooSize;
 
             //Laxative
             laxativeExists = false;
@@ -128,6 +129,7 @@ namespace Monkey
                     // with the same timer.
                     pooTimer2 = 20;
                     pooSpeed2 = normalPooSpeed;
+                    pooSize2 = normalPooSize;
 
                     laxativeExists2 = false;
                     laxativeTimer2 = 0;
