@@ -714,8 +714,8 @@ namespace Monkey
                             }
                             else
                             {
-                                spriteList0.RemoveAt(s);
-                                s -= 1;
+                                if (spriteList0.Remove(spr))
+                                    s -= 1;
                                 invincibleTimer = 90;
                             }
                             invincible = true;
@@ -1203,8 +1203,8 @@ namespace Monkey
                                 }
                                 else
                                 {
-                                    spriteList0.RemoveAt(s);
-                                    s -= 1;
+                                    if (spriteList0.Remove(spr))
+                                        s -= 1;
                                     invincibleTimer = 90;
                                 }
                                 invincible = true;
