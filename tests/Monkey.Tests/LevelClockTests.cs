@@ -27,13 +27,13 @@ namespace Monkey.Tests
                 Assert.False((bool)Play.Get(manager, "countDownStarted"));
 
                 Play.Set(manager, "levelTimer", TimeSpan.FromSeconds(7.2));
-                Until(game, 20, () => (bool)Play.Get(manager, "countDownStarted"));
+                Play.Until(game, 20, () => (bool)Play.Get(manager, "countDownStarted"));
                 Assert.InRange(Timer(manager).TotalSeconds, 6.8, 7);
                 Assert.Equal("InGame", Play.Screen(game));
                 Assert.False((bool)Play.Get(manager, "alarmStarted"));
 
                 Play.Set(manager, "levelTimer", TimeSpan.FromSeconds(0.2));
-                Until(game, 20, () => Play.Screen(game) != "InGame");
+                Play.Until(game, 20, () => Play.Screen(game) != "InGame");
                 Assert.True((bool)Play.Get(manager, "alarmStarted"));
                 Assert.False(manager.Enabled);
                 Play.Frames(game, 1);
@@ -47,8 +47,8 @@ namespace Monkey.Tests
             using (Game1 game = Play.NewGame())
             {
                 Play.StartLevel(game, 1, 11);
-                SpriteManager manager = PlayerHitTests.Quiet(game);
-                Until(game, 60, () => Timer(manager) > TimeSpan.FromSeconds(1));
+                SpriteManager manager = Play.Quiet(game);
+                Play.Until(game, 60, () => Timer(manager) > TimeSpan.FromSeconds(1));
                 Assert.Equal("Time: 00:01", Play.Get(manager, "timeLeft"));
                 // levelSeconds counts updates, each 1/30 s of levelTimer.
                 Assert.Equal(Timer(manager).Ticks, (long)(float)Play.Get(manager, "levelSeconds") * 333333);
@@ -69,7 +69,7 @@ namespace Monkey.Tests
             using (Game1 game = Play.NewGame())
             {
                 Play.StartLevel(game, 2, 1);
-                SpriteManager manager = PlayerHitTests.Quiet(game);
+                SpriteManager manager = Play.Quiet(game);
                 string[] lanes = { "spriteList0", "spriteList15", "spriteList30", "spriteList45", "spriteList60" };
                 Func<List<Sprite>> owners = () =>
                 {
@@ -81,7 +81,7 @@ namespace Monkey.Tests
                 Play.Set(manager, "likelihoodZooOwner", 100);
                 Play.Set(manager, "zooOwnerVisable", false);
                 Play.Set(manager, "nextSpawnTime", 0);
-                Until(game, 5, () => owners().Count == 1);
+                Play.Until(game, 5, () => owners().Count == 1);
                 Sprite owner = owners()[0];
 
                 // While he walks no other owner comes, however often the level spawns.
@@ -92,9 +92,9 @@ namespace Monkey.Tests
                     Assert.Equal(new[] { owner }, owners());
                 }
                 owner.speed.X *= 100;
-                Until(game, 20, () => owners().Count == 0);
+                Play.Until(game, 20, () => owners().Count == 0);
                 Play.Set(manager, "nextSpawnTime", 0);
-                Until(game, 5, () => owners().Count == 1);
+                Play.Until(game, 5, () => owners().Count == 1);
                 owner = owners()[0];
 
                 // A poo on the owner sends the billboard in from the right edge and back out.
@@ -102,7 +102,7 @@ namespace Monkey.Tests
                     owner.GetPosition + new Vector2(10, 30), new Point(200, 200), 0, new Point(0, 0), new Point(0, 0),
                     new Vector2(0, -10), "Hit", 0, .15f, 50));
                 int furthest = 0;
-                Until(game, 120, () =>
+                Play.Until(game, 120, () =>
                 {
                     furthest = Math.Max(furthest, (int)Play.Get(manager, "zooOwnerXPos"));
                     return furthest > 0 && !(bool)Play.Get(manager, "zooOwnerIn") && !(bool)Play.Get(manager, "zooOwnerOut");
@@ -116,11 +116,6 @@ namespace Monkey.Tests
         static TimeSpan Timer(SpriteManager manager)
         {
             return (TimeSpan)Play.Get(manager, "levelTimer");
-        }
-
-        static void Until(Game1 game, int frames, Func<bool> done)
-        {
-            PlayerHitTests.Until(game, frames, done);
         }
     }
 }

@@ -176,6 +176,30 @@ namespace Monkey.Tests
             }
         }
 
+        /// <summary>
+        /// Stops the level's own spawning and empties the lanes but for the level's snakes, so
+        /// only its scenery and what a test places are on screen.
+        /// </summary>
+        public static SpriteManager Quiet(Game1 game)
+        {
+            SpriteManager manager = Manager(game);
+            foreach (string kind in new[] { "Adult", "Child", "Seagull", "LitterBug", "Coconut", "ZooKeeper", "ZooOwner", "Alligator", "Hawk", "Kangaroo" })
+                Set(manager, "likelihood" + kind, 0);
+            foreach (string lane in new[] { "spriteList0", "spriteList15", "spriteList30", "spriteList45", "spriteList60" })
+                ((System.Collections.Generic.List<Sprite>)Get(manager, lane)).RemoveAll(s => s.collisionCueName != "Snake");
+            return manager;
+        }
+
+        /// <summary>
+        /// Runs frames until the condition holds, at most the given number.
+        /// </summary>
+        public static void Until(Game1 game, int frames, Func<bool> done)
+        {
+            for (int i = 0; i < frames && !done(); i++)
+                game.RunOneFrame();
+            Assert.True(done(), "not reached in " + frames + " frames");
+        }
+
         public static SpriteManager Manager(Game1 game)
         {
             return (SpriteManager)Get(game, "spriteManager");

@@ -22,14 +22,14 @@ namespace Monkey.Tests
             using (Game1 game = Play.NewGame())
             {
                 Play.StartLevel(game, 1, 4);
-                SpriteManager manager = Quiet(game);
+                SpriteManager manager = Play.Quiet(game);
                 Sprite monkey = (Sprite)Play.Get(manager, "player");
                 // A seagull standing still just right of the monkey drops on it every 75 frames.
                 Sprite seagull = new AutomatedSprite(Texture(manager, "seagullTexture"), new Vector2(monkey.GetPosition.X + 10, 200),
                     new Point(45, 35), 10, new Point(0, 0), new Point(10, 1), Vector2.Zero, "Seagull", 200, SpriteEffects.None);
                 Sprites(manager).Add(seagull);
 
-                Until(game, 60, () => game.NumberLivesRemaining < 3);
+                Play.Until(game, 60, () => game.NumberLivesRemaining < 3);
                 Assert.Equal(2, game.NumberLivesRemaining);
                 Assert.Equal(2, ((IList)Play.Get(manager, "livesList")).Count);
                 Assert.Equal(1, game.lvlhitBySeagull);
@@ -41,7 +41,7 @@ namespace Monkey.Tests
                 // falls through it.
                 HashSet<int> rows = new HashSet<int>();
                 bool rumbleStopped = false, droppedThrough = false;
-                Until(game, 150, () =>
+                Play.Until(game, 150, () =>
                 {
                     rows.Add(Row(monkey));
                     rumbleStopped |= (int)Play.Get(manager, "hitTimer") == 0;
@@ -63,7 +63,7 @@ namespace Monkey.Tests
             using (Game1 game = Play.NewGame())
             {
                 Play.StartLevel(game, 1, 4);
-                SpriteManager manager = Quiet(game);
+                SpriteManager manager = Play.Quiet(game);
                 Vector2 above = ((Sprite)Play.Get(manager, "player")).GetPosition + new Vector2(20, -60);
                 Sprite[] things =
                 {
@@ -77,9 +77,9 @@ namespace Monkey.Tests
                 for (int i = 0; i < things.Length; i++)
                 {
                     Play.Set(manager, "invincibleTimer", 0);
-                    Until(game, 10, () => !(bool)Play.Get(manager, "invincible"));
+                    Play.Until(game, 10, () => !(bool)Play.Get(manager, "invincible"));
                     Sprites(manager).Add(things[i]);
-                    Until(game, 60, () => game.NumberLivesRemaining < 3 - i);
+                    Play.Until(game, 60, () => game.NumberLivesRemaining < 3 - i);
                     Assert.Empty(Sprites(manager));
                 }
 
@@ -96,7 +96,7 @@ namespace Monkey.Tests
             using (Game1 game = Play.NewGame())
             {
                 Play.StartLevel(game, 2, 4);
-                SpriteManager manager = Quiet(game);
+                SpriteManager manager = Play.Quiet(game);
                 Vector2 monkey = ((Sprite)Play.Get(manager, "player")).GetPosition;
                 Sprite hawk = new AutomatedSprite(Texture(manager, "hawkTexture"), monkey - new Vector2(0, 150),
                     new Point(100, 80), 10, new Point(0, 0), new Point(0, 0), new Vector2(0, 6), "Hawk", 30, SpriteEffects.None);
@@ -111,9 +111,9 @@ namespace Monkey.Tests
                 {
                     Sprites(manager).Clear();
                     Play.Set(manager, "invincibleTimer", 0);
-                    Until(game, 10, () => !(bool)Play.Get(manager, "invincible"));
+                    Play.Until(game, 10, () => !(bool)Play.Get(manager, "invincible"));
                     Sprites(manager).Add(animals[i]);
-                    Until(game, 60, () => counters[i]() == 1);
+                    Play.Until(game, 60, () => counters[i]() == 1);
                     Assert.Equal(2 - i, game.NumberLivesRemaining);
                     if (i < 2)
                     {
@@ -133,11 +133,11 @@ namespace Monkey.Tests
             {
                 // Chapter three level two has one snake, lying at X 250 on the monkey's ground.
                 Play.StartLevel(game, 3, 2);
-                SpriteManager manager = Quiet(game);
+                SpriteManager manager = Play.Quiet(game);
                 Sprite snake = Sprites(manager).Find(s => s.collisionCueName == "Snake");
 
                 Play.Hold(PlayerIndex.One, Buttons.DPadLeft);
-                Until(game, 120, () => game.lvlhitBySnake == 1);
+                Play.Until(game, 120, () => game.lvlhitBySnake == 1);
                 Play.Release();
                 Assert.Equal(2, game.NumberLivesRemaining);
                 Assert.True(snake.snakeAttack);
@@ -165,10 +165,10 @@ namespace Monkey.Tests
                 Play.Press(game, PlayerIndex.Two, Buttons.Start);
                 Play.Press(game, PlayerIndex.Two, Buttons.A);
                 Play.IntoLevel(game);
-                SpriteManager manager = Quiet(game);
+                SpriteManager manager = Play.Quiet(game);
                 Sprite one = (Sprite)Play.Get(manager, "player"), two = (Sprite)Play.Get(manager, "player2");
                 Play.Hold(PlayerIndex.Two, Buttons.DPadRight);
-                Until(game, 60, () => two.GetPosition.X >= one.GetPosition.X - 6);
+                Play.Until(game, 60, () => two.GetPosition.X >= one.GetPosition.X - 6);
                 Play.Release();
                 // A seagull far off stands before the cans in the list; it must stay.
                 Sprite seagull = new AutomatedSprite(Texture(manager, "seagullTexture"), new Vector2(100, 100),
@@ -180,7 +180,7 @@ namespace Monkey.Tests
                 foreach (int y in new[] { 6, 2 })
                 {
                     Play.Set(manager, "invincibleTimer", 0);
-                    Until(game, 10, () => !(bool)Play.Get(manager, "invincible"));
+                    Play.Until(game, 10, () => !(bool)Play.Get(manager, "invincible"));
                     int lives = game.NumberLivesRemaining;
                     Sprites(manager).Add(new Projectile(Texture(manager, "blueCanTexture"), one.GetPosition + new Vector2(20, y),
                         new Point(345, 285), 0, new Point(0, 0), new Point(0, 0), new Vector2(0, 4), "canHit", 150, .01f));
@@ -193,20 +193,6 @@ namespace Monkey.Tests
                 Play.Frames(game, 2);
                 Assert.Equal("EndOfLevel", Play.Screen(game));
             }
-        }
-
-        /// <summary>
-        /// Stops the level's own spawning and empties the lanes but for the level's snakes, so no
-        /// litter bug or seagull already walking can throw.
-        /// </summary>
-        internal static SpriteManager Quiet(Game1 game)
-        {
-            SpriteManager manager = Play.Manager(game);
-            foreach (string kind in new[] { "Adult", "Child", "Seagull", "LitterBug", "Coconut", "ZooKeeper", "ZooOwner", "Alligator", "Hawk", "Kangaroo" })
-                Play.Set(manager, "likelihood" + kind, 0);
-            foreach (string lane in new[] { "spriteList0", "spriteList15", "spriteList30", "spriteList45", "spriteList60" })
-                ((List<Sprite>)Play.Get(manager, lane)).RemoveAll(s => s.collisionCueName != "Snake");
-            return manager;
         }
 
         static List<Sprite> Sprites(SpriteManager manager)
@@ -225,16 +211,6 @@ namespace Monkey.Tests
         static int Row(Sprite monkey)
         {
             return ((Point)Play.Get(monkey, "currentFrame")).Y;
-        }
-
-        /// <summary>
-        /// Runs frames until the condition holds, at most the given number.
-        /// </summary>
-        internal static void Until(Game1 game, int frames, Func<bool> done)
-        {
-            for (int i = 0; i < frames && !done(); i++)
-                game.RunOneFrame();
-            Assert.True(done(), "not reached in " + frames + " frames");
         }
     }
 }

@@ -25,12 +25,7 @@ namespace Monkey.Tests
             Play.ToPlayers(game, chapter, level);
             Play.Press(game, PlayerIndex.One, Buttons.A);
             Play.IntoLevel(game);
-            SpriteManager manager = Play.Manager(game);
-            foreach (string kind in new[] { "Adult", "Child", "Seagull", "Coconut", "LitterBug", "ZooKeeper", "ZooOwner", "Alligator", "Hawk", "Kangaroo" })
-                Play.Set(manager, "likelihood" + kind, 0);
-            foreach (string list in new[] { "spriteList0", "spriteList15", "spriteList30", "spriteList45", "spriteList60" })
-                ((List<Sprite>)Play.Get(manager, list)).RemoveAll(sprite => sprite.collisionCueName != "Snake");
-            return manager;
+            return Play.Quiet(game);
         }
 
         [Fact]
