@@ -80,8 +80,8 @@ namespace Monkey
 
             //Poop
             pooTimer = 20;
-            // The speed and size go back to normal at every level start, so a shovel's from the
-            // previous level does not carry over. pooDelay below is reset the same way.
+            // The speed goes back to normalPooSpeed at every level start, so a changed speed from
+            // the previous level does not carry over. pooDelay below is reset the same way.
             pooSpeed = normalPooSpeed;
             pooSize = normalPooSize;
 
