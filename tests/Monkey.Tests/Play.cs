@@ -130,6 +130,17 @@ namespace Monkey.Tests
         }
 
         /// <summary>
+        /// From the players screen: two players, pad two joins with Start and takes Maxwell.
+        /// </summary>
+        public static void JoinPlayerTwo(Game1 game)
+        {
+            Press(game, PlayerIndex.One, Buttons.DPadDown);
+            Press(game, PlayerIndex.One, Buttons.A);
+            Press(game, PlayerIndex.Two, Buttons.Start);
+            Press(game, PlayerIndex.Two, Buttons.A);
+        }
+
+        /// <summary>
         /// From the level intro through the controls screen into the level.
         /// </summary>
         public static void IntoLevel(Game1 game)

@@ -160,10 +160,7 @@ namespace Monkey.Tests
             {
                 Play.ToMenu(game);
                 Play.ToPlayers(game, 1, 4);
-                Play.Press(game, PlayerIndex.One, Buttons.DPadDown);
-                Play.Press(game, PlayerIndex.One, Buttons.A);
-                Play.Press(game, PlayerIndex.Two, Buttons.Start);
-                Play.Press(game, PlayerIndex.Two, Buttons.A);
+                Play.JoinPlayerTwo(game);
                 Play.IntoLevel(game);
                 SpriteManager manager = Play.Quiet(game);
                 Sprite one = (Sprite)Play.Get(manager, "player"), two = (Sprite)Play.Get(manager, "player2");

@@ -31,10 +31,7 @@ namespace Monkey.Tests
             Play.ToPlayers(game, 1, 3);
             if (twoPlayers)
             {
-                Play.Press(game, PlayerIndex.One, Buttons.DPadDown);
-                Play.Press(game, PlayerIndex.One, Buttons.A);
-                Play.Press(game, PlayerIndex.Two, Buttons.Start);
-                Play.Press(game, PlayerIndex.Two, Buttons.A);
+                Play.JoinPlayerTwo(game);
             }
             else
                 Play.Press(game, PlayerIndex.One, Buttons.A);

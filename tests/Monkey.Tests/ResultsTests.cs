@@ -84,10 +84,7 @@ namespace Monkey.Tests
             {
                 Play.ToMenu(game);
                 Play.ToPlayers(game, 1, 4);
-                Play.Press(game, PlayerIndex.One, Buttons.DPadDown);
-                Play.Press(game, PlayerIndex.One, Buttons.A);
-                Play.Press(game, PlayerIndex.Two, Buttons.Start);
-                Play.Press(game, PlayerIndex.Two, Buttons.A);
+                Play.JoinPlayerTwo(game);
                 Play.IntoLevel(game);
                 game.currentScore = 600;
                 Play.EndByTime(game);
