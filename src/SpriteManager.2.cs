@@ -39,10 +39,8 @@ namespace Monkey
 			if (((Game1)Game).currentLevelState == Game1.LevelState.Survival)
 			{
 				levelTimer += gameTime.ElapsedGameTime;
-				// Survival counts levelSeconds up once per Update call, not once per second, while
-				// levelTimer advances by real elapsed time; the two diverge whenever the frame
-				// rate is not one call per second.
-				levelSeconds++;
+				// Survival counts levelSeconds up by the real elapsed time, as levelTimer does.
+				levelSeconds += (float)gameTime.ElapsedGameTime.TotalSeconds;
 			}
 			else
 			{

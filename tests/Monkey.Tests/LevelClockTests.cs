@@ -50,8 +50,8 @@ namespace Monkey.Tests
                 SpriteManager manager = Play.Quiet(game);
                 Play.Until(game, 60, () => Timer(manager) > TimeSpan.FromSeconds(1));
                 Assert.Equal("Time: 00:01", Play.Get(manager, "timeLeft"));
-                // levelSeconds counts updates, each 1/30 s of levelTimer.
-                Assert.Equal(Timer(manager).Ticks, (long)(float)Play.Get(manager, "levelSeconds") * 333333);
+                // levelSeconds counts the same real seconds as levelTimer, not updates.
+                Assert.Equal(Timer(manager).TotalSeconds, (float)Play.Get(manager, "levelSeconds"), 3);
                 Assert.False((bool)Play.Get(manager, "countDownStarted"));
 
                 ((List<Sprite>)Play.Get(manager, "spriteList0")).Add(new Projectile((Texture2D)Play.Get(manager, "blueCanTexture"),
@@ -60,6 +60,7 @@ namespace Monkey.Tests
                 game.RunOneFrame();
                 Assert.Equal(2, game.NumberLivesRemaining);
                 Assert.Equal("00:01", game.currentTime);
+                Assert.Equal(1, (int)game.currentSeconds);
             }
         }
 
