@@ -269,11 +269,11 @@ namespace Monkey
                             // then 20 each time after.
                             if (spr.runner)
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue * 2);
+                                ((Game1)Game).AddScore(spr.scoreValue * 2);
                             }
                             else
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue);
+                                ((Game1)Game).AddScore(spr.scoreValue);
                             }
 
                             // Hawk, Kangaroo, alligator and Snake keep their speed when hit. Every
@@ -374,9 +374,10 @@ namespace Monkey
                                 zooOwnerVisable = false;
                             }
                             // s steps back so the sprite that slides into slot s is still handled
-                            // by the outer loop.
-                            spriteList0.RemoveAt(s);
-                            s -= 1;
+                            // by the outer loop. A sprite that a poo before this one already took
+                            // out is not removed again.
+                            if (spriteList0.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -398,11 +399,11 @@ namespace Monkey
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
                             if (spr.runner)
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue * 2);
+                                ((Game1)Game).AddScore(spr.scoreValue * 2);
                             }
                             else
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue);
+                                ((Game1)Game).AddScore(spr.scoreValue);
                             }
 
                             if (spr.collisionCueName == "Hawk" || spr.collisionCueName == "Kangaroo"
@@ -479,8 +480,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList0.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList0.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -724,15 +725,15 @@ namespace Monkey
                 }
 #endregion
                 // General off-screen removal. It runs whether or not anything hit the sprite this
-                // frame.
+                // frame, and takes out nothing when a poo overlap above already removed it.
                 if (spr.IsOutOfBounds(Game.GraphicsDevice.Viewport.Bounds))
                 {
                     if (spr.collisionCueName == "ZooOwner")
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList0.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList0.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -826,11 +827,11 @@ namespace Monkey
                                 ((Game1)Game).PlayCue(poo.collisionCueName);
                             if (spr.runner)
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue * 2);
+                                ((Game1)Game).AddScore(spr.scoreValue * 2);
                             }
                             else
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue);
+                                ((Game1)Game).AddScore(spr.scoreValue);
                             }
                             if (spr.collisionCueName == "Hawk" || spr.collisionCueName == "Kangaroo"
                                 || spr.collisionCueName == "alligator" || spr.collisionCueName == "Snake")
@@ -907,8 +908,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList0.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList0.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -928,11 +929,11 @@ namespace Monkey
 
                             if (spr.runner)
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue * 2);
+                                ((Game1)Game).AddScore(spr.scoreValue * 2);
                             }
                             else
                             {
-                                ((Game1)Game).AddScore(spriteList0[s].scoreValue);
+                                ((Game1)Game).AddScore(spr.scoreValue);
                             }
 
                             if (spr.collisionCueName == "Hawk" || spr.collisionCueName == "Kangaroo"
@@ -1008,8 +1009,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList0.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList0.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -1220,8 +1221,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList0.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList0.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -1298,7 +1299,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList15[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             // Every target in this list gets the speed-up and frame change; there
                             // are no animal exceptions here.
                             spr.ModifySpeed(speed.X += 2);
@@ -1356,8 +1357,8 @@ namespace Monkey
                             }
                             // s steps back so the sprite that moved into slot s is still
                             // processed.
-                            spriteList15.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList15.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -1373,7 +1374,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList15[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -1426,8 +1427,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList15.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList15.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -1440,8 +1441,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList15.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList15.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -1517,7 +1518,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList15[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -1570,8 +1571,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList15.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList15.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -1592,11 +1593,11 @@ namespace Monkey
                             // in the same list.
                             if (spr.runner)
                             {
-                                ((Game1)Game).AddScore(spriteList15[s].scoreValue * 2);
+                                ((Game1)Game).AddScore(spr.scoreValue * 2);
                             }
                             else
                             {
-                                ((Game1)Game).AddScore(spriteList15[s].scoreValue);
+                                ((Game1)Game).AddScore(spr.scoreValue);
                             }
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
@@ -1650,8 +1651,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList15.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList15.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -1664,8 +1665,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList15.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList15.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -1738,7 +1739,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList15[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -1791,8 +1792,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList15.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList15.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -1811,11 +1812,11 @@ namespace Monkey
                             // Object poo again doubles the score on runners.
                             if (spr.runner)
                             {
-                                ((Game1)Game).AddScore(spriteList15[s].scoreValue * 2);
+                                ((Game1)Game).AddScore(spr.scoreValue * 2);
                             }
                             else
                             {
-                                ((Game1)Game).AddScore(spriteList15[s].scoreValue);
+                                ((Game1)Game).AddScore(spr.scoreValue);
                             }
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
@@ -1869,8 +1870,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList15.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList15.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -1883,8 +1884,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList15.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList15.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -2078,7 +2079,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList30[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -2131,8 +2132,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList30.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList30.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -2167,8 +2168,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList30.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList30.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -2246,7 +2247,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList30[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -2299,8 +2300,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList30.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList30.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -2314,8 +2315,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList30.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList30.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -2391,7 +2392,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList45[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -2444,8 +2445,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList45.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList45.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -2477,8 +2478,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList45.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList45.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -2554,7 +2555,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList45[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -2607,8 +2608,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList45.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList45.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -2622,8 +2623,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList45.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList45.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -2804,7 +2805,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList60[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -2857,8 +2858,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList60.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList60.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -2906,8 +2907,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList60.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList60.Remove(spr))
+                        s -= 1;
 
                 }
 
@@ -2984,7 +2985,7 @@ namespace Monkey
                         {
                             if (spr.collisionCueName != null)
                                 ((Game1)Game).PlayCue(spr.collisionCueName);
-                            ((Game1)Game).AddScore(spriteList60[s].scoreValue);
+                            ((Game1)Game).AddScore(spr.scoreValue);
                             spr.ModifySpeed(speed.X += 2);
                             spr.ModifyCurrentFrame();
                             //update level data collected
@@ -3037,8 +3038,8 @@ namespace Monkey
                             {
                                 zooOwnerVisable = false;
                             }
-                            spriteList60.RemoveAt(s);
-                            s -= 1;
+                            if (spriteList60.Remove(spr))
+                                s -= 1;
 
                         }
                     }
@@ -3052,8 +3053,8 @@ namespace Monkey
                     {
                         zooOwnerVisable = false;
                     }
-                    spriteList60.RemoveAt(s);
-                    s -= 1;
+                    if (spriteList60.Remove(spr))
+                        s -= 1;
 
                 }
 

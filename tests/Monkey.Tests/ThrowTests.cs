@@ -180,6 +180,18 @@ namespace Monkey.Tests
                 Land(game);
                 Assert.Equal(15 + 10 + 10, game.currentScore);
                 Assert.Equal(2, game.lvlKidsHit);
+
+                // A man stepping off the right edge as two poo reach him scores for both and goes
+                // alone: the woman before him in the list stays.
+                AutomatedSprite woman = Walker(Texture(manager, "womanTextures"), new Vector2(100, 285), "Woman", 5);
+                AutomatedSprite leaving = Walker(Texture(manager, "manTextures"), new Vector2(1281, 285), "Man", 5);
+                front.AddRange(new[] { woman, leaving });
+                for (int i = 0; i < 2; i++)
+                    List(manager, "pooList").Add(new Poo(Texture(manager, "pooTexture"), new Vector2(1285, 300), new Point(200, 200), 0,
+                        new Point(0, 0), new Point(0, 0), Vector2.Zero, "Hit", 0, .15f, 50));
+                game.RunOneFrame();
+                Assert.Equal(new[] { woman }, front);
+                Assert.Equal(35 + 5 + 10, game.currentScore);
             }
         }
 
