@@ -568,8 +568,8 @@ namespace Monkey
                         //splat collision detect second player
                         if (((Game1)Game).TwoPlayers)
                         {
-                            // In this pass player two is tested before player one, and each test
-                            // runs regardless of the other's result.
+                            // In this pass player two is tested before player one. A sprite that
+                            // hits player two does not hit player one as well.
                             if (spr.collisionRect.Intersects(player2.collisionRect))
                             {
                                 // Each kind of sprite that hurts a player has its own level
@@ -647,15 +647,13 @@ namespace Monkey
                                     s -= 1;
                                     invincibleTimer = 90;
                                 }
-                                // invincible is read only when this block is entered. It blocks
-                                // hits from sprites handled after this one, not a hit on the other
-                                // player from this same sprite.
+                                // invincible blocks hits from sprites handled after this one, and a
+                                // hit on the other player from this same sprite.
                                 invincible = true;
                             }
                         }
-                        // Player one's test does not depend on whether player two was hit just
-                        // above.
-                        if (spr.collisionRect.Intersects(player.collisionRect))
+                        // Player one is tested only if player two was not hit just above.
+                        if (!invincible && spr.collisionRect.Intersects(player.collisionRect))
                         {
                             if (spr.collisionCueName == "canHit")
                             {
@@ -1149,8 +1147,8 @@ namespace Monkey
                         //collision detect player 2
                         if (((Game1)Game).TwoPlayers)
                         {
-                            // Player two's test does not depend on player one's result above.
-                            if (spr.collisionRect.Intersects(player2.collisionRect))
+                            // Player two is tested only if player one was not hit above.
+                            if (!invincible && spr.collisionRect.Intersects(player2.collisionRect))
                             {
                                 if (spr.collisionCueName == "canHit")
                                 {

@@ -154,7 +154,7 @@ namespace Monkey.Tests
         }
 
         [Fact]
-        public void AThingLandingOnBothPlayersTakesALifeFromEachAndGoesAlone()
+        public void AThingLandingOnBothPlayersTakesOneLifeAndGoesAlone()
         {
             using (Game1 game = Play.NewGame())
             {
@@ -183,12 +183,9 @@ namespace Monkey.Tests
                         new Point(345, 285), 0, new Point(0, 0), new Point(0, 0), new Vector2(0, 4), "canHit", 150, .01f));
                     game.RunOneFrame();
                     Assert.Equal(new[] { seagull }, Sprites(manager));
-                    Assert.Equal(Math.Max(lives - 2, 0), game.NumberLivesRemaining);
-                    Assert.True((int)Play.Get(manager, "hitTimer") > 0 && (int)Play.Get(manager, "hitTimer2") > 0);
+                    Assert.Equal(lives - 1, game.NumberLivesRemaining);
                 }
-                Assert.Equal(4, game.lvlhitByCan);
-                Play.Frames(game, 2);
-                Assert.Equal("EndOfLevel", Play.Screen(game));
+                Assert.Equal(2, game.lvlhitByCan);
             }
         }
 
