@@ -97,6 +97,10 @@ namespace Monkey
         public bool umbrellaHit = false;
         public bool snakeAttack = false;
         /// <summary>
+        /// The scenery object an object poo came out of.
+        /// </summary>
+        public Sprite sourceObject;
+        /// <summary>
         /// Set when a player throws; ModifyMonkey plays the throw and clears it at the end.
         /// </summary>
         public bool monkeyThrowing = false;

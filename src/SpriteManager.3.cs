@@ -1940,8 +1940,8 @@ namespace Monkey
 #endregion
 #region update object sprites guides
             // objectList25 holds scenery objects. Regular poo touching a box, coach, bin or stall
-            // is replaced by an object poo in objectPooList25 at the same spot. Those object poo
-            // are then moved and checked against each object.
+            // is replaced by an object poo in objectPooList25 at the same spot. Each object poo
+            // is then moved and checked against the object it came out of, once a frame.
             for (int o = 0; o < objectList25.Count; o++)
             {
                 Sprite spr = objectList25[o];
@@ -1969,7 +1969,8 @@ namespace Monkey
                                 //gets tint removes regular poo turns to object poo
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                { sourceObject = spr });
                                 // The regular poo is gone once converted, so later sprite lists
                                 // this frame no longer see it in pooList.
                                 pooList.RemoveAt(i);
@@ -1981,7 +1982,8 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
                             }
@@ -1992,7 +1994,8 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
                             }
@@ -2003,7 +2006,8 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
                             }
@@ -2014,6 +2018,9 @@ namespace Monkey
                 for (int i = 0; i < objectPooList25.Count; i++)
                 {
                     Sprite poo = objectPooList25[i];
+                    // Each object poo moves and splats with the object it came out of alone.
+                    if (poo.sourceObject != spr)
+                        continue;
 
                     poo.Update(gameTime, Game.GraphicsDevice.Viewport.Bounds);
                     // Only the four named object types make object poo splat. For any other object
@@ -2703,7 +2710,8 @@ namespace Monkey
                                 //gets tint removes regular poo turns to object poo
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
                             }
@@ -2713,7 +2721,8 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
                             }
@@ -2725,7 +2734,8 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
                             }
@@ -2737,7 +2747,8 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand));
+                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
                             }
@@ -2748,6 +2759,9 @@ namespace Monkey
                 for (int i = 0; i < objectPooList55.Count; i++)
                 {
                     Sprite poo = objectPooList55[i];
+                    // Each object poo moves and splats with the object it came out of alone.
+                    if (poo.sourceObject != spr)
+                        continue;
 
                     poo.Update(gameTime, Game.GraphicsDevice.Viewport.Bounds);
                     // Only the four named object types make these object poo splat.

@@ -358,6 +358,44 @@ namespace Monkey.Tests
                 Assert.Single(List(manager, "objectSplatList55"));
                 Assert.Equal(-5, game.currentScore);
                 Assert.Empty(List(manager, "splatList"));
+                // With every roll at its lowest, a box's poo rises one move a frame to 20 below
+                // the box's top, however high or low the other scenery in its lane stands.
+                Play.Set(game, "random", new Lowest());
+                back.Clear();
+                Sprite box = new ObjectSprite(game.Content.Load<Texture2D>(@"images\Objects\crate"), new Vector2(player.X - 20, 210), new Point(187, 130), 5,
+                    new Point(0, 0), new Point(0, 0), Vector2.Zero, "box", 5, SpriteEffects.None);
+                scenery.Add(box);
+                scenery.Add(new ObjectSprite(game.Content.Load<Texture2D>(@"images\Objects\crate"), new Vector2(40, 0), new Point(187, 130), 5,
+                    new Point(0, 0), new Point(0, 0), Vector2.Zero, "box", 5, SpriteEffects.None));
+                scenery.Add(new ObjectSprite(game.Content.Load<Texture2D>(@"images\Objects\Bin"), new Vector2(40, 290), new Point(55, 80), 15,
+                    new Point(0, 0), new Point(0, 0), Vector2.Zero, "bin", 5, SpriteEffects.None));
+                List<Sprite> rising = List(manager, "objectPooList25");
+                Throw(game);
+                Play.Until(game, 30, () => rising.Count > 0);
+                Sprite objectPoo = rising[0];
+                for (float y = objectPoo.GetPosition.Y; rising.Count > 0 && y > 0; y -= 10)
+                {
+                    Assert.Equal(y, objectPoo.GetPosition.Y);
+                    game.RunOneFrame();
+                }
+                Assert.Equal(5, splats.Count);
+                Assert.InRange(splats[4].GetPosition.Y, box.collisionRect.Y + 20 - 10, box.collisionRect.Y + 19);
+            }
+        }
+
+        /// <summary>
+        /// Every roll comes out at its lowest.
+        /// </summary>
+        class Lowest : Random
+        {
+            public override int Next(int maxValue)
+            {
+                return 0;
+            }
+
+            public override int Next(int minValue, int maxValue)
+            {
+                return minValue;
             }
         }
     }
