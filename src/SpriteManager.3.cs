@@ -287,8 +287,7 @@ namespace Monkey
                                 // speed is this manager's own vector, not the sprite's. The +=
                                 // raises it by 2 permanently and passes the new X on, so every hit
                                 // on any sprite makes the next hit's speed-up larger. Starting
-                                // from 3, the first hit passes 5 and the second passes 7. New
-                                // object poo built further down also takes this same speed.
+                                // from 3, the first hit passes 5 and the second passes 7.
                                 spr.ModifySpeed(speed.X += 2);
                             }
                             // alligator and Snake also keep their animation frame. Every other
@@ -1964,12 +1963,12 @@ namespace Monkey
                                 // to the Poo constructor as its last argument.
                                 int rand = ((Game1)Game).rnd.Next(110);
                                 // The object poo starts where the regular poo was, with a 200x200
-                                // frame, scale 0.15 and the shared speed.
+                                // frame, scale 0.15 and the regular poo's own speed.
                                 position = poo.GetPosition;
                                 //gets tint removes regular poo turns to object poo
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                 { sourceObject = spr });
                                 // The regular poo is gone once converted, so later sprite lists
                                 // this frame no longer see it in pooList.
@@ -1982,7 +1981,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                 { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -1994,7 +1993,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2006,7 +2005,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2710,7 +2709,7 @@ namespace Monkey
                                 //gets tint removes regular poo turns to object poo
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                 { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2721,7 +2720,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                 { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2734,7 +2733,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2747,7 +2746,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;

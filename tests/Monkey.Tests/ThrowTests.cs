@@ -146,6 +146,20 @@ namespace Monkey.Tests
                 Assert.Equal(1, game.lvlPoopsThrown);
                 Assert.True(player2.monkeyThrowing);
                 Assert.False(((Sprite)Play.Get(manager, "player")).monkeyThrowing);
+
+                // Before player one has thrown at all, player two's poo through a crate rises
+                // from it and splats on it.
+                Play.Quiet(game);
+                Play.Until(game, 60, () => List(manager, "pooList").Count == 0);
+                List<Sprite> scenery = List(manager, "objectList25");
+                scenery.Clear();
+                scenery.Add(new ObjectSprite(game.Content.Load<Texture2D>(@"images\Objects\crate"), new Vector2(player2.GetPosition.X - 20, 210),
+                    new Point(187, 130), 5, new Point(0, 0), new Point(0, 0), Vector2.Zero, "box", 5, SpriteEffects.None));
+                Play.Hold(PlayerIndex.Two, Buttons.LeftTrigger);
+                game.RunOneFrame();
+                Play.Release();
+                Play.Until(game, 40, () => List(manager, "objectSplatList25").Count == 1);
+                Assert.Empty(List(manager, "objectPooList25"));
             }
         }
 
@@ -358,6 +372,7 @@ namespace Monkey.Tests
                 Assert.Single(List(manager, "objectSplatList55"));
                 Assert.Equal(-5, game.currentScore);
                 Assert.Empty(List(manager, "splatList"));
+
                 // With every roll at its lowest, a box's poo rises one move a frame to 20 below
                 // the box's top, however high or low the other scenery in its lane stands.
                 Play.Set(game, "random", new Lowest());
