@@ -2210,8 +2210,8 @@ namespace Monkey
                         if (player2.GetPosition.X <= spr.GetPosition.X + 20 &&
                             player2.GetPosition.X >= spr.GetPosition.X - 20)
                         {
-                            // Player two triggers a shot when the timer is 0.
-                            if (spr.attackTimer == 0)
+                            // Player two triggers a shot under the same rule as player one.
+                            if (spr.attackTimer == 0 && spr.canShoot)
                             {
                                 spr.attackTimer = 150;
                                 position = spr.GetPosition;
@@ -2356,7 +2356,7 @@ namespace Monkey
                         if (player2.GetPosition.X <= spr.GetPosition.X + 20 &&
                             player2.GetPosition.X >= spr.GetPosition.X - 20)
                         {
-                            if (spr.attackTimer == 0)
+                            if (spr.attackTimer == 0 && spr.canShoot)
                             {
                                 spr.attackTimer = 150;
                                 position = spr.GetPosition;
@@ -2519,7 +2519,7 @@ namespace Monkey
                         if (player2.GetPosition.X <= spr.GetPosition.X + 20 &&
                             player2.GetPosition.X >= spr.GetPosition.X - 20)
                         {
-                            if (spr.attackTimer == 0)
+                            if (spr.attackTimer == 0 && spr.canShoot)
                             {
                                 spr.attackTimer = 150;
                                 position = spr.GetPosition;
@@ -2663,7 +2663,7 @@ namespace Monkey
                         if (player2.GetPosition.X <= spr.GetPosition.X + 20 &&
                             player2.GetPosition.X >= spr.GetPosition.X - 20)
                         {
-                            if (spr.attackTimer == 0)
+                            if (spr.attackTimer == 0 && spr.canShoot)
                             {
                                 spr.attackTimer = 150;
                                 position = spr.GetPosition;
@@ -2956,7 +2956,7 @@ namespace Monkey
                         if (player2.GetPosition.X <= spr.GetPosition.X + 20 &&
                             player2.GetPosition.X >= spr.GetPosition.X - 20)
                         {
-                            if (spr.attackTimer == 0)
+                            if (spr.attackTimer == 0 && spr.canShoot && spr.canShoot2)
                             {
                                 spr.attackTimer = 150;
                                 position = spr.GetPosition;
@@ -3101,7 +3101,7 @@ namespace Monkey
                         if (player2.GetPosition.X <= spr.GetPosition.X + 20 &&
                             player2.GetPosition.X >= spr.GetPosition.X - 20)
                         {
-                            if (spr.attackTimer == 0)
+                            if (spr.attackTimer == 0 && spr.canShoot && spr.canShoot2)
                             {
                                 spr.attackTimer = 150;
                                 position = spr.GetPosition;

@@ -189,6 +189,36 @@ namespace Monkey.Tests
             }
         }
 
+        [Fact]
+        public void ALitterBugBehindSceneryFiresAtNeitherPlayer()
+        {
+            using (Game1 game = Play.NewGame())
+            {
+                Play.ToMenu(game);
+                Play.ToPlayers(game, 1, 4);
+                Play.JoinPlayerTwo(game);
+                Play.IntoLevel(game);
+                SpriteManager manager = Play.Quiet(game);
+                Sprite two = (Sprite)Play.Get(manager, "player2");
+                // A litter bug in the third lane stands over player two, behind a crate.
+                Sprite bug = new AutomatedSprite(((Texture2D[])Play.Get(manager, "manTextures"))[0], new Vector2(two.GetPosition.X, 255),
+                    new Point(57, 111), 10, new Point(0, 0), new Point(10, 1), Vector2.Zero, "Man",
+                    (int)Play.Get(manager, "litterBugSpritePointValue"), SpriteEffects.None);
+                List<Sprite> scenery = (List<Sprite>)Play.Get(manager, "objectList25");
+                scenery.Clear();
+                scenery.Add(new ObjectSprite(game.Content.Load<Texture2D>(@"images\Objects\crate"), bug.GetPosition, new Point(187, 130), 5,
+                    new Point(0, 0), new Point(0, 0), Vector2.Zero, "box", 5, SpriteEffects.None));
+                ((List<Sprite>)Play.Get(manager, "spriteList30")).Add(bug);
+                Play.Frames(game, 3);
+                Assert.Empty(Sprites(manager));
+
+                // Out from behind it, it fires.
+                scenery.Clear();
+                game.RunOneFrame();
+                Assert.Single(Sprites(manager));
+            }
+        }
+
         static List<Sprite> Sprites(SpriteManager manager)
         {
             return (List<Sprite>)Play.Get(manager, "spriteList0");
