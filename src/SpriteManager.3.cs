@@ -196,10 +196,10 @@ namespace Monkey
                     ((Game1)Game).lvlBananas += 1;
                 }
                 //collision detect banana second player
-                if (((Game1)Game).TwoPlayers)
+                if (((Game1)Game).TwoPlayers && bananaExists)
                 {
-                    // Player two can also pick up the banana. This check runs after player one's
-                    // within the same frame and uses the same rectangle.
+                    // Player two can also pick up the banana if player one has not just taken
+                    // it. This check runs after player one's and uses the same rectangle.
                     if (banCollisionRect.Intersects(player2.collisionRect))
                     {
                         bananaExists = false;
