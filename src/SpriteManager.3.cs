@@ -821,7 +821,7 @@ namespace Monkey
                         if (spr is AutomatedSprite)
                         {
                             if (spr.collisionCueName != null)
-                                ((Game1)Game).PlayCue(poo.collisionCueName);
+                                ((Game1)Game).PlayCue(spr.collisionCueName);
                             if (spr.runner)
                             {
                                 ((Game1)Game).AddScore(spr.scoreValue * 2);
