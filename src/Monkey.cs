@@ -101,7 +101,7 @@ namespace Monkey
                         direction.X += gpState.ThumbSticks.Left.X;
 
                     // The skates' speed modifier scales only ground movement.
-                    return direction * speed * (float)Game1.monkeySpeedMod;
+                    return direction * speed * Game1.monkeySpeedMod;
                 }
             }
         }
@@ -149,13 +149,13 @@ namespace Monkey
 
             if (position.X > (clientBounds.Width - (frameSize.X + 20)))
             {
-                position.X = (float)clientBounds.Width - (frameSize.X + 20);
+                position.X = clientBounds.Width - (frameSize.X + 20);
             }
 
             // Touching the ground line brings the monkey back to Moving.
             if (position.Y > (clientBounds.Height - (frameSize.Y + 20)))
             {
-                position.Y = (float)clientBounds.Height - (frameSize.Y + 20);
+                position.Y = clientBounds.Height - (frameSize.Y + 20);
                 currentUserState = UserCurrentState.Moving;
             }
 

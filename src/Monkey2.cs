@@ -105,7 +105,7 @@ namespace Monkey
 
                     // The game's ground speed modifier scales only this branch. Jumping and
                     // landing always move at the plain sprite speed.
-                    return direction * speed * (float)Game1.monkeySpeedMod2;
+                    return direction * speed * Game1.monkeySpeedMod2;
                 }
              }
         }
@@ -160,7 +160,7 @@ namespace Monkey
 
             if (position.X > (clientBounds.Width - (frameSize.X + 20)))
             {
-                position.X = (float)clientBounds.Width - (frameSize.X + 20);
+                position.X = clientBounds.Width - (frameSize.X + 20);
             }
 
             // The ground line is the bottom edge minus the frame height and a 20 pixel margin.
@@ -168,7 +168,7 @@ namespace Monkey
             // mid-air.
             if (position.Y > (clientBounds.Height - (frameSize.Y + 20)))
             {
-                position.Y = (float)clientBounds.Height - (frameSize.Y + 20);
+                position.Y = clientBounds.Height - (frameSize.Y + 20);
                 currentUserState = UserCurrentState.Moving;
             }
 

@@ -201,7 +201,7 @@ namespace Monkey
                             // levelTimer is computed from levelSeconds right here. If levelSeconds
                             // were changed after this point, the timer would not follow. 90
                             // seconds gives a TimeSpan of 1:30.
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             // Every level case calls SetLivesSprite after its timer and targets
                             // are set.
                             SetLivesSprite();
@@ -248,7 +248,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
                            
                             break;
@@ -291,7 +291,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
                             
                             break;
@@ -336,7 +336,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
                             
                             break;
@@ -380,7 +380,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             // Obstacles are built after the point values are set because each one
@@ -432,7 +432,7 @@ namespace Monkey
                             //Level Timer
                             levelSeconds = 60;
                             // 60 seconds gives a TimeSpan of one minute.
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
                             
                             break;
@@ -477,7 +477,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             // This coach is 814 wide and starts at x -416, so 416 pixels lie past
@@ -529,7 +529,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -585,7 +585,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -645,7 +645,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
                             //Crates to Block the Monkey
                             objectList25.Add(new ObjectSprite(Game.Content.Load<Texture2D>(@"images\Objects\crate"), new Vector2(GraphicsDevice.PresentationParameters.BackBufferWidth - 300, (GraphicsDevice.PresentationParameters.BackBufferHeight / 2) - 120), new Point(187, 130), 5, new Point(0, 0), new Point(0, 0), speed, "box", adultSpritePointValue, SpriteEffects.None));
@@ -703,7 +703,7 @@ namespace Monkey
                             levelSeconds = 0;
                             // levelSeconds is 0, so levelTimer starts as TimeSpan.Zero. All three
                             // survival cases do this.
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
                             break;            
                     }
@@ -760,7 +760,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -814,7 +814,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -872,7 +872,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -926,7 +926,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -985,7 +985,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1035,7 +1035,7 @@ namespace Monkey
                             ((Game1)Game).lvlTarget3 = 750;
                             //Level Timer
                             levelSeconds = 60;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1093,7 +1093,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1167,7 +1167,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1233,7 +1233,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1311,7 +1311,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 60;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1367,7 +1367,7 @@ namespace Monkey
                             //Level Timer
                             levelSeconds = 0;
                             // levelSeconds is 0 here as well, so levelTimer starts at zero.
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1431,7 +1431,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             //Crates to Block the Monkey
@@ -1493,7 +1493,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             // Snakes use a fixed y of 625 instead of an offset from the back
@@ -1561,7 +1561,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             spriteList0.Add(new AutomatedSprite(snakeTexture, new Vector2(250, 625), new Point(80, 80), 30, new Point(0, 0), new Point(0, 0), new Vector2(0, 0), "Snake", snakeSpritPointValue));
@@ -1629,7 +1629,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             spriteList0.Add(new AutomatedSprite(snakeTexture, new Vector2(700, 625), new Point(80, 80), 30, new Point(0, 0), new Point(0, 0), new Vector2(0, 0), "Snake", snakeSpritPointValue));
@@ -1694,7 +1694,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             spriteList0.Add(new AutomatedSprite(snakeTexture, new Vector2(700, 625), new Point(80, 80), 30, new Point(0, 0), new Point(0, 0), new Vector2(0, 0), "Snake", snakeSpritPointValue));
@@ -1757,7 +1757,7 @@ namespace Monkey
                             ((Game1)Game).lvlTarget3 = 750;
                             //Level Timer
                             levelSeconds = 60;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             spriteList0.Add(new AutomatedSprite(snakeTexture, new Vector2(900, 625), new Point(80, 80), 30, new Point(0, 0), new Point(0, 0), new Vector2(0, 0), "Snake", snakeSpritPointValue));
@@ -1819,7 +1819,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 60;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             // The snakes start at 216 and step by 256, ending at 984.
@@ -1887,7 +1887,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             spriteList0.Add(new AutomatedSprite(snakeTexture, new Vector2(0, 625), new Point(80, 80), 30, new Point(0, 0), new Point(0, 0), new Vector2(0, 0), "Snake", snakeSpritPointValue));
@@ -1972,7 +1972,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             spriteList0.Add(new AutomatedSprite(snakeTexture, new Vector2(300, 625), new Point(80, 80), 30, new Point(0, 0), new Point(0, 0), new Vector2(0, 0), "Snake", snakeSpritPointValue));
@@ -2043,7 +2043,7 @@ namespace Monkey
                             }
                             //Level Timer
                             levelSeconds = 90;
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             spriteList0.Add(new AutomatedSprite(snakeTexture, new Vector2(150, 625), new Point(80, 80), 30, new Point(0, 0), new Point(0, 0), new Vector2(0, 0), "Snake", snakeSpritPointValue));
@@ -2105,7 +2105,7 @@ namespace Monkey
                             //Level Timer
                             levelSeconds = 0;
                             // levelSeconds is 0 here too, so levelTimer starts at zero.
-                            levelTimer = TimeSpan.FromSeconds((double)levelSeconds);
+                            levelTimer = TimeSpan.FromSeconds(levelSeconds);
                             SetLivesSprite();
 
                             objectList25.Add(new ObjectSprite(Game.Content.Load<Texture2D>(@"images\Objects\dumbster"), new Vector2(GraphicsDevice.PresentationParameters.BackBufferWidth - 415, (GraphicsDevice.PresentationParameters.BackBufferHeight / 2) - 110), new Point(199, 120), 15, new Point(0, 0), new Point(0, 0), speed, "box", adultSpritePointValue, SpriteEffects.None));

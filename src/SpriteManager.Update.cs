@@ -252,7 +252,7 @@ namespace Monkey
 					if ((GetPlayer1State.Triggers.Left > 0.3) || (GetPlayer1State.Triggers.Right > 0.3))
 					{
 						//Add the new sprite to the poo sprite collection
-						speed = new Vector2(0, (float)pooSpeed);
+						speed = new Vector2(0, pooSpeed);
 						// The projectile starts 45 px right of and 50 px below the player
 						// position, plus a per-character horizontal offset; for Gregory that is 45
 						// + 60 = 105 px.
@@ -488,7 +488,7 @@ namespace Monkey
 						if ((GetPlayer2State.Triggers.Left > 0.3) || (GetPlayer2State.Triggers.Right > 0.3))
 						{
 							//Add the new sprite to the poo sprite collection
-							speed2 = new Vector2(0, (float)pooSpeed2);
+							speed2 = new Vector2(0, pooSpeed2);
 							position2 = GetPlayer2Position();
 							position2.X += 45;
 							position2.Y += 50;
