@@ -266,9 +266,7 @@ namespace Monkey
                 {
                     foreach (AutomatedSprite sprite in livesList)
                     {
-                        Sprite spr;
-                        spr = sprite;
-                        spr.Draw(gameTime, spriteBatch);
+                        sprite.Draw(gameTime, spriteBatch);
                     }
                 }
             }
@@ -276,9 +274,7 @@ namespace Monkey
             {
                 foreach (AutomatedSprite sprite in livesList)
                 {
-                    Sprite spr;
-                    spr = sprite;
-                    spr.Draw(gameTime, spriteBatch);
+                    sprite.Draw(gameTime, spriteBatch);
                 }
             }
 
@@ -308,69 +304,47 @@ namespace Monkey
 
             foreach (Sprite sprite in spriteList60)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in objectList55)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in objectSplatList55)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in objectPooList55)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in spriteList45)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in spriteList30)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in objectList25)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in objectSplatList25)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in objectPooList25)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in spriteList15)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in spriteList0)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
             foreach (Sprite sprite in hitList)
             {
@@ -379,9 +353,7 @@ namespace Monkey
 
             foreach (Sprite sprite in pooList)
             {
-                Sprite spr;
-                spr = sprite;
-                spr.Draw(gameTime, spriteBatch);
+                sprite.Draw(gameTime, spriteBatch);
             }
 
             //draw banana
