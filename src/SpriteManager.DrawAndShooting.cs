@@ -396,10 +396,10 @@ namespace Monkey
         {
             ((Game1)Game).lvlPoopsThrown += 1;
             // Per-shot random value in 0..99, handed to the Poo.
-            int x = ((Game1)Game).rnd.Next(100);
+            int heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), speed, "Hit", 0,
-                pooSize, x));
+                pooSize, heightOffset));
 
             player.monkeyThrowing = true;
         }
@@ -411,10 +411,10 @@ namespace Monkey
         void Shoot2()
         {
             ((Game1)Game).lvlPoopsThrown += 1;
-            int x = ((Game1)Game).rnd.Next(100);
+            int heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), speed2, "Hit", 0,
-                pooSize2, x));
+                pooSize2, heightOffset));
 
             player2.monkeyThrowing = true;
         }
@@ -434,52 +434,52 @@ namespace Monkey
             ((Game1)Game).PlayCue("Hit");
             ((Game1)Game).lvlPoopsThrown += 1;
             // Each shot in the spread gets its own random value in 0..99.
-            int x = ((Game1)Game).rnd.Next(100);
+            int heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(0, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(2, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(4, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(6, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(8, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(10, pooSpeed), "Hit", 0,
-                pooSize, x));
+                pooSize, heightOffset));
 
             //left
-            x = ((Game1)Game).rnd.Next(100);
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-2, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-4, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-6, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-8, pooSpeed), "Hit", 0,
-                pooSize, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-10, pooSpeed), "Hit", 0,
-                pooSize, x));
+                pooSize, heightOffset));
             player.monkeyThrowing = true;
         }
 
@@ -495,52 +495,52 @@ namespace Monkey
             }
             ((Game1)Game).PlayCue("Hit");
             ((Game1)Game).lvlPoopsThrown += 1;
-            int x = ((Game1)Game).rnd.Next(100);
+            int heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(0, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(2, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(4, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(6, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(8, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(10, pooSpeed2), "Hit", 0,
-                pooSize2, x));
+                pooSize2, heightOffset));
 
             //left
-            x = ((Game1)Game).rnd.Next(100);
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-2, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-4, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-6, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-8, pooSpeed2), "Hit", 0,
-                pooSize2, x));
-            x = ((Game1)Game).rnd.Next(100);
+                pooSize2, heightOffset));
+            heightOffset = ((Game1)Game).rnd.Next(100);
             pooList.Add(new Poo(pooTexture, position2, new Point(200, 200),
                 0, new Point(0, 0), new Point(0, 0), new Vector2(-10, pooSpeed2), "Hit", 0,
-                pooSize2, x));
+                pooSize2, heightOffset));
             player2.monkeyThrowing = true;
         }
         #endregion
