@@ -109,15 +109,15 @@ namespace Monkey
 					{
 						// Next(10000) returns 0 to 9999, so values 9986 to 9999 spawn a banana: 14
 						// in 10000, or 0.14% per frame while no banana exists.
-						int Determine = ((Game1)Game).rnd.Next(10000);
-						if (Determine > 9985)
+						int bananaRoll = ((Game1)Game).rnd.Next(10000);
+						if (bananaRoll > 9985)
 							newBanana();
 					}
 				}
 				else
 				{
-					int Determine = ((Game1)Game).rnd.Next(10000);
-					if (Determine > 9985)
+					int bananaRoll = ((Game1)Game).rnd.Next(10000);
+					if (bananaRoll > 9985)
 						newBanana();
 				}
 
@@ -190,7 +190,7 @@ namespace Monkey
 
 			// Captured once here and reused for the trigger check below; the button checks read
 			// the pad again each time.
-			GamePadState GetPlayer1State = GamePad.GetState(Game1.currentPlayer);
+			GamePadState player1PadState = GamePad.GetState(Game1.currentPlayer);
 			//Code to use powerup
 			// PowerUp 1
 			if (umbrellaExists == false)
@@ -249,7 +249,7 @@ namespace Monkey
 				if (pooTimer <= 0)
 				{
 					// A trigger counts as pressed above 0.3 of its travel, on either trigger.
-					if ((GetPlayer1State.Triggers.Left > 0.3) || (GetPlayer1State.Triggers.Right > 0.3))
+					if ((player1PadState.Triggers.Left > 0.3) || (player1PadState.Triggers.Right > 0.3))
 					{
 						//Add the new sprite to the poo sprite collection
 						speed = new Vector2(0, pooSpeed);
@@ -436,7 +436,7 @@ namespace Monkey
 			if (((Game1)Game).TwoPlayers)
 			{
 				//now code for player 2
-				GamePadState GetPlayer2State = GamePad.GetState(Game1.currentPlayer2);
+				GamePadState player2PadState = GamePad.GetState(Game1.currentPlayer2);
 
 				// PowerUp 1
 				if (umbrellaExists2 == false)
@@ -485,7 +485,7 @@ namespace Monkey
 					{
 
 
-						if ((GetPlayer2State.Triggers.Left > 0.3) || (GetPlayer2State.Triggers.Right > 0.3))
+						if ((player2PadState.Triggers.Left > 0.3) || (player2PadState.Triggers.Right > 0.3))
 						{
 							//Add the new sprite to the poo sprite collection
 							speed2 = new Vector2(0, pooSpeed2);
