@@ -1968,7 +1968,7 @@ namespace Monkey
                                 //gets tint removes regular poo turns to object poo
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                 { sourceObject = spr });
                                 // The regular poo is gone once converted, so later sprite lists
                                 // this frame no longer see it in pooList.
@@ -1981,7 +1981,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                 { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -1993,7 +1993,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2005,7 +2005,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList25.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2709,7 +2709,7 @@ namespace Monkey
                                 //gets tint removes regular poo turns to object poo
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                 { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2720,7 +2720,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                 new Point(200, 200), 0,
-                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                 { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2733,7 +2733,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
@@ -2746,7 +2746,7 @@ namespace Monkey
                                 position = poo.GetPosition;
                                 objectPooList55.Add(new Poo(pooTexture, position,
                                     new Point(200, 200), 0,
-                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, .15f, rand)
+                                        new Point(0, 0), new Point(0, 0), poo.speed, "Hit", 0, normalPooSize, rand)
                                         { sourceObject = spr });
                                 pooList.RemoveAt(i);
                                 i -= 1;
